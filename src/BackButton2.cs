@@ -1,0 +1,99 @@
+using UnityEngine;
+
+public class BackButton2 : MonoBehaviour
+{
+    public GameObject LevelsMenu;
+
+    public static bool LMMove;
+
+    public Texture Prsd;
+    public Texture Unprsd;
+    public AudioClip Click;
+
+	// Use this for initialization
+	void Start ()
+    {
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {    
+        // While the flag is set, the menu moves down 0.1 units per frame until y reaches -1, and
+        // then the flag clears.
+        if(LMMove)
+        {
+            if (LevelsMenu.transform.position.y > -1)
+            {
+                LevelsMenu.transform.position -= new Vector3(0, 0.1f, 0);
+            }
+
+            else
+            {
+                LMMove = false;
+            }
+        }
+
+        else
+        { 
+            int count = Input.touchCount;
+            for (int i = 0; i < count; i++)
+            {
+                Touch touch = Input.GetTouch(i);
+
+                // This uses the same screen region as BackButton1. The page check below keeps the
+                // two apart.
+                if (touch.position.x > (0.01f * Screen.width) & touch.position.x < (0.14f * Screen.width))
+                {
+                    if (touch.position.y < (0.205f * Screen.height))
+                    {
+                        if (touch.position.y > (0.032f * Screen.height))
+                        {
+                            // This fires only on page 3 with no slide running. It steps back to
+                            // page 2.
+                            if (PlayButtonScript.LevelMenu == 3 && PlayButtonScript.LMMove == false && BackButton.LMMove == false && BackButton1.LMMove == false && LMMove == false && NextButton.LMMove == false && NextButton1.LMMove == false)
+                            {
+                                PlayButtonScript.LevelMenu = 2;
+                                LMMove = true;
+
+                                guiTexture.texture = Prsd;
+                                guiTexture.audio.clip = Click;
+                                guiTexture.audio.Play();
+                            }
+
+                            else
+                            {
+                                guiTexture.texture = Unprsd;
+                            }
+                        }
+
+                        else
+                        {
+                            guiTexture.texture = Unprsd;
+                        }
+                    }
+
+                    else
+                    {
+                        guiTexture.texture = Unprsd;
+                    }                
+                }
+
+                else
+                {
+                    guiTexture.texture = Unprsd;
+                }
+            }
+        }
+	}
+
+    /// <summary>
+    /// A mouse press starts the slide, but the page number stays where it was.
+    /// </summary>
+    void OnMouseOver()
+    {
+        if (Input.GetMouseButton(0) && LMMove == false)
+        {
+            LMMove = true;
+        }
+    }
+}
