@@ -11,9 +11,10 @@ public class PlayButtonScript : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Time scale is global across scenes. Resetting it keeps a value carried over from a level
-		// from freezing the menu.
+		// Time scale and the menu page are global across scenes. Resetting them keeps values carried
+		// over from a level from freezing the menu or leaving it on a hidden page.
 		Time.timeScale = 1;
+		LevelMenu = 0;
 	}
 	
 	// Update is called once per frame

@@ -677,6 +677,7 @@ public class SphereMoving : MonoBehaviour {
 			
 			audio.volume = 0.1f;
 			audio.pitch = 1.5f;
+			audio.Play();
 			Score = 0;
 			Time.timeScale = 0;
 		}	

@@ -100,6 +100,16 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void TheFailClipPlaysAfterADeath()
+	{
+		Game.Load(1);
+		Host.Run("enter DeathTrigger");
+		AudioSource audio = Game.Get<AudioSource>("Ball");
+		Assert.Equal("Fail", audio.clip.name);
+		Assert.True(audio.isPlaying);
+	}
+
+	[Fact]
 	public void NextLevelWaitsForTheFinishPanelAndMainMenuLoadsTheMenu()
 	{
 		Game.Load(3);

@@ -144,4 +144,19 @@ public class MenuTests
 		Host.Run("key Escape");
 		Assert.True(Application.quit);
 	}
+
+	[Fact]
+	public void PlayOpensTheFirstPageAgainAfterComingBackFromALevel()
+	{
+		Game.Load(0);
+		Host.Run("touch 640 500");
+		Host.Run("frames 20");
+		Host.Run("touch 128 620");
+		Host.Run("enter DeathTrigger");
+		Host.Run("touch 640 100");
+		Assert.Equal(0, Application.loadedLevel);
+		Host.Run("touch 640 500");
+		Assert.Equal(1, Page);
+		Assert.True(PlayButtonScript.LMMove);
+	}
 }
