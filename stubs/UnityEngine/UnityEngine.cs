@@ -163,8 +163,6 @@ namespace UnityEngine
 			this.z = z;
 			this.w = w;
 		}
-
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ", " + w + ")"; }
 	}
 
 	public struct Color
