@@ -73,7 +73,7 @@ public class MenuTests
 	{
 		Game.Load(0);
 		Host.Run("touch 128 620");
-		Assert.Equal(-1, Application.levelToLoad);
+		Assert.Equal(0, Application.loadedLevel);
 		Host.Run("touch 640 500");
 		Host.Run("frames 20");
 		Assert.Equal(Color.black, Game.Get<GUITexture>("Level1").color);
