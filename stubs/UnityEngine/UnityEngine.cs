@@ -378,9 +378,10 @@ namespace UnityEngine
 			{
 				foreach (GameObject go in GameObject.scene)
 				{
-					if (go.GetComponent<Camera>() != null)
+					Camera camera = go.GetComponent<Camera>();
+					if (camera != null)
 					{
-						return go.GetComponent<Camera>();
+						return camera;
 					}
 				}
 				return null;
