@@ -43,6 +43,8 @@ public class SphereMoving : MonoBehaviour {
 		// frozen.
 		Time.timeScale = 1;
 		TimeText.mTimeC = true;
+		TimeText.move = false;
+		Retry.move = false;
 		TotalScore.mTimeC = true;
 		// Gravity is ten times Unity's default downward pull. All force and torque magnitudes in
 		// this script are tuned against it.

@@ -14,7 +14,6 @@ static class Game
 		Application.quit = false;
 		PlayButtonScript.LevelMenu = 0;
 		PlayButtonScript.LMMove = BackButton.LMMove = BackButton1.LMMove = BackButton2.LMMove = NextButton.LMMove = NextButton1.LMMove = false;
-		TimeText.move = Retry.move = false;
 		SphereMoving.air = true;
 		Host.Load(level);
 	}

@@ -100,6 +100,23 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void LeavingALevelBeforeItsPanelIsInLeavesTheNextLevelsPanelsDown()
+	{
+		string[] exits = { "DeathTrigger", "Finish" };
+		string[] leaves = { "touch 640 360", "key N" };
+		for (int i = 0; i < exits.Length; i++)
+		{
+			Game.Load(1);
+			Host.Run("enter " + exits[i]);
+			Host.Run(leaves[i]);
+			Host.Run("frames 40");
+			Assert.Equal(1, Time.timeScale);
+			Assert.Equal(-1, Position("DeathGUI").y);
+			Assert.Equal(-1, Position("FinishGUI").y);
+		}
+	}
+
+	[Fact]
 	public void TheFailClipPlaysAfterADeath()
 	{
 		Game.Load(1);
