@@ -48,9 +48,9 @@ public class BackButton : MonoBehaviour
                     {
                         if (touch.position.y > (0.032f * Screen.height))
                         {
-                            // A press is taken only when no menu slide is running, so two slides
-                            // never start together.
-                            if (PlayButtonScript.LMMove == false && LMMove == false && BackButton1.LMMove == false && BackButton2.LMMove == false && NextButton.LMMove == false)
+                            // A press is taken only on page 1 and when no menu slide is running, so
+                            // two slides never start together.
+                            if (PlayButtonScript.LevelMenu == 1 && PlayButtonScript.LMMove == false && LMMove == false && BackButton1.LMMove == false && BackButton2.LMMove == false && NextButton.LMMove == false)
                             {
                                 if(NextButton1.LMMove == false)
                                 {
@@ -96,13 +96,14 @@ public class BackButton : MonoBehaviour
 	}
 
     /// <summary>
-    /// A held mouse button over the collider starts the slide but does not change the page number
-    /// or the texture.
+    /// A held mouse button over the collider sets menu page 0 and starts the slide, but does not
+    /// change the texture.
     /// </summary>
     void OnMouseOver()
     {
         if (Input.GetMouseButton(0) && LMMove == false)
         {
+            PlayButtonScript.LevelMenu = 0;
             LMMove = true;
         }
     }

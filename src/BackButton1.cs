@@ -87,13 +87,13 @@ public class BackButton1 : MonoBehaviour
 	}
 
     /// <summary>
-    /// A mouse press starts the slide without changing the page, so page state can drift from what
-    /// is shown.
+    /// A mouse press steps back to page 1 and starts the slide.
     /// </summary>
     void OnMouseOver()
     {
         if (Input.GetMouseButton(0) && LMMove == false)
         {
+            PlayButtonScript.LevelMenu = 1;
             LMMove = true;
         }
     }

@@ -87,12 +87,13 @@ public class BackButton2 : MonoBehaviour
 	}
 
     /// <summary>
-    /// A mouse press starts the slide, but the page number stays where it was.
+    /// A mouse press steps back to page 2 and starts the slide.
     /// </summary>
     void OnMouseOver()
     {
         if (Input.GetMouseButton(0) && LMMove == false)
         {
+            PlayButtonScript.LevelMenu = 2;
             LMMove = true;
         }
     }

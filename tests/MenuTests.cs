@@ -51,6 +51,8 @@ public class MenuTests
 		Host.Run("touch 100 60");
 		Assert.Equal(2, Page);
 		Host.Run("frames 20");
+		Host.Run("touch 640 60");
+		Assert.Equal(2, Page);
 		Host.Run("touch 1100 60");
 		Assert.Equal(3, Page);
 		Host.Run("frames 20");
@@ -66,6 +68,25 @@ public class MenuTests
 		Assert.Equal(0, Page);
 		Host.Run("frames 20");
 		Assert.True(GameObject.Find("Page1").transform.position.y <= -1);
+	}
+
+	[Fact]
+	public void ClickingABackButtonStepsThePageBackAsATouchDoes()
+	{
+		Game.Load(0);
+		Host.Run("touch 640 500");
+		Host.Run("frames 20");
+		Host.Run("touch 1100 60");
+		Host.Run("frames 20");
+		Host.Run("touch 1100 60");
+		Host.Run("frames 20");
+		string[] backs = { "BackButton2", "BackButton1", "BackButton" };
+		for (int i = 0; i < backs.Length; i++)
+		{
+			Host.Run("click " + backs[i]);
+			Assert.Equal(2 - i, Page);
+			Host.Run("frames 20");
+		}
 	}
 
 	[Fact]
