@@ -152,7 +152,8 @@ public static class Host
 		Send("OnGUI");
 		Time.timeSinceLevelLoad += 0.02f * Time.timeScale;
 		Input.touches = new Touch[0];
-		Input.keys.Clear();
+		Input.lastKeys = Input.keys;
+		Input.keys = new List<KeyCode>();
 		Input.mouseButton = false;
 		clicked = null;
 		contact = null;

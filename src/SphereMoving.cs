@@ -178,7 +178,7 @@ public class SphereMoving : MonoBehaviour {
 
 	/// <summary>
 	/// air is true while the ball touches nothing. BallColl holds the last object it hit and is not
-	/// cleared on exit.
+	/// cleared on exit; leaving an object hit before it keeps air false.
 	/// </summary>
 	void OnCollisionEnter(Collision MyCollision)
 	{
@@ -188,7 +188,7 @@ public class SphereMoving : MonoBehaviour {
 	
 	void OnCollisionExit(Collision MyCollision)
 	{
-		air = true;
+		if (MyCollision.gameObject == BallColl) air = true;
 	}
 	
 	/// <summary>
@@ -705,7 +705,7 @@ public class SphereMoving : MonoBehaviour {
 				Application.LoadLevel(0);
 				Score = 0;
 			}
-		if (Input.GetKey (KeyCode.N))
+		if (Input.GetKeyDown (KeyCode.N))
 			{
 			// No bound check is made on the next scene index.
 			Application.LoadLevel(Application.loadedLevel+1);

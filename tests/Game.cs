@@ -15,6 +15,7 @@ static class Game
 		PlayButtonScript.LevelMenu = 0;
 		PlayButtonScript.LMMove = BackButton.LMMove = BackButton1.LMMove = BackButton2.LMMove = NextButton.LMMove = NextButton1.LMMove = false;
 		SphereMoving.air = true;
+		Input.lastKeys.Clear();
 		Host.Load(level);
 	}
 

@@ -155,6 +155,8 @@ public class LevelTests
 		Assert.Same(ball, GameObject.Find("Ball"));
 		Host.Run("key N");
 		Assert.Equal(6, Application.loadedLevel);
+		Host.Run("key N");
+		Assert.Equal(6, Application.loadedLevel);
 		Host.Run("key R");
 		Assert.Equal(0, Application.loadedLevel);
 	}

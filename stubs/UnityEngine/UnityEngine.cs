@@ -195,18 +195,20 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// The input of the current frame, set by the host.
+	/// The input of the current frame, and the keys held in the frame before, set by the host.
 	/// </summary>
 	public static class Input
 	{
 		public static Touch[] touches = new Touch[0];
 		public static List<KeyCode> keys = new List<KeyCode>();
+		public static List<KeyCode> lastKeys = new List<KeyCode>();
 		public static bool mouseButton;
 
 		public static int touchCount { get { return touches.Length; } }
 
 		public static Touch GetTouch(int index) { return touches[index]; }
 		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key) && !lastKeys.Contains(key); }
 		public static bool GetMouseButton(int button) { return button == 0 && mouseButton; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseButton; }
 	}
